@@ -156,13 +156,11 @@ namespace N_Series_SDK
 
         public short NDevClose(short channel)
         {
-            lock (sync)
+            return Call(channel, d =>
             {
-                Device d = OpenDevice(channel);
-                if (d == null) return ERR_NOT_OPEN;
                 d.Open = false;
                 return 0;
-            }
+            });
         }
 
         public string NGetErrorString(short code)
@@ -207,21 +205,17 @@ namespace N_Series_SDK
 
         public short NGetWLTable(double[] table, short channel)
         {
-            lock (sync)
+            return Call(channel, d =>
             {
-                Device d = OpenDevice(channel);
-                if (d == null) return ERR_NOT_OPEN;
                 FillTable(table, d.Factory, d.Factory.Length - 1, d);
                 return 0;
-            }
+            });
         }
 
         public short NGetWLTable_User(double[] table, short which, short channel)
         {
-            lock (sync)
+            return Call(channel, d =>
             {
-                Device d = OpenDevice(channel);
-                if (d == null) return ERR_NOT_OPEN;
                 if (which == 0)
                 {
                     if (d.UserCoeff == null) return ERR_EMPTY_MEMORY;
@@ -237,16 +231,14 @@ namespace N_Series_SDK
                 if (sRet < 0) return sRet;
                 FillTable(table, coef, order, d);
                 return 0;
-            }
+            });
         }
 
         public short NReadDataEx(int[] data, short channel)
         {
             long pulseUs = -1;
-            lock (sync)
+            short sRet = Call(channel, d =>
             {
-                Device d = OpenDevice(channel);
-                if (d == null) return ERR_NOT_OPEN;
                 if (d.TrgMode == 4)
                 {
                     long pulse = NowUs / 1000 / EXTERNAL_PULSE_MS;
@@ -256,84 +248,74 @@ namespace N_Series_SDK
                 }
                 else if (d.TrgMode == 5)
                     pulseUs = (NowUs / 1000 / SYNC_PULSE_MS + 1) * SYNC_PULSE_MS * 1000;
-            }
+                return 0;
+            });
+            if (sRet < 0) return sRet;
             // The wait for the next sync pulse is made outside the lock, so the window's thread
             // can go on calling while a worker waits.
             while (pulseUs > NowUs) Thread.Sleep((int)Math.Max(1, (pulseUs - NowUs) / 1000));
-            lock (sync)
+            return Call(channel, d =>
             {
-                Device d = OpenDevice(channel);
-                if (d == null) return ERR_NOT_OPEN;
                 long now = NowUs;
                 long trigger = pulseUs < 0 ? now : pulseUs;
                 int[] frame = Frame(d, ++d.FrameNumber, (int)(now - trigger), d.LastFrameUs == 0 ? 0 : (int)(trigger - d.LastFrameUs));
                 d.LastFrameUs = trigger;
                 Array.Copy(frame, data, Math.Min(frame.Length, data.Length));
                 return 0;
-            }
+            });
         }
 
         public short NStartBurstData(int count, short channel)
         {
-            lock (sync)
+            return Call(channel, d =>
             {
-                Device d = OpenDevice(channel);
-                if (d == null) return ERR_NOT_OPEN;
                 if (count < 1) return ERR_PARAMETER;
                 d.SyncStartUs = -1;
                 d.MemoryRead = 0;
                 d.Memory = Enumerable.Range(1, count).Select(n => Frame(d, n, 0, (int)(d.IntTimeUs * d.TimeAvg))).ToList();
                 return 0;
-            }
+            });
         }
 
         public short NStartSyncTrgData(int count, short channel)
         {
-            lock (sync)
+            return Call(channel, d =>
             {
-                Device d = OpenDevice(channel);
-                if (d == null) return ERR_NOT_OPEN;
                 if (count < 1) return ERR_PARAMETER;
                 d.Memory = new List<int[]>();
                 d.MemoryRead = 0;
                 d.SyncTarget = count;
                 d.SyncStartUs = NowUs;
                 return 0;
-            }
+            });
         }
 
         public short NStopSyncTrgData(short channel)
         {
-            lock (sync)
+            return Call(channel, d =>
             {
-                Device d = OpenDevice(channel);
-                if (d == null) return ERR_NOT_OPEN;
                 Record(d);
                 d.SyncStartUs = -1;
                 return 0;
-            }
+            });
         }
 
         public short NGetBurstSingleData(int[] data, short channel)
         {
-            lock (sync)
+            return Call(channel, d =>
             {
-                Device d = OpenDevice(channel);
-                if (d == null) return ERR_NOT_OPEN;
                 Record(d);
                 if (d.MemoryRead >= d.Memory.Count) return ERR_NO_MORE_DATA;
                 int[] frame = d.Memory[d.MemoryRead++];
                 Array.Copy(frame, data, Math.Min(frame.Length, data.Length));
                 return 0;
-            }
+            });
         }
 
         public short NGetBurstData(int count, int[][] list, short channel)
         {
-            lock (sync)
+            return Call(channel, d =>
             {
-                Device d = OpenDevice(channel);
-                if (d == null) return ERR_NOT_OPEN;
                 Record(d);
                 int copied = Math.Min(Math.Min(count, list.Length), d.Memory.Count - d.MemoryRead);
                 for (int i = 0; i < copied; i++)
@@ -342,7 +324,7 @@ namespace N_Series_SDK
                     Array.Copy(frame, list[i], Math.Min(frame.Length, list[i].Length));
                 }
                 return (short)copied;
-            }
+            });
         }
 
         public short NReadWLCalCoeff_User(double[] coef, ref short order, short channel)
@@ -429,16 +411,26 @@ namespace N_Series_SDK
             return channel >= 0 && channel < devices.Length && devices[channel].Open ? devices[channel] : null;
         }
 
-        private short Set(short channel, Predicate<Device> valid, Action<Device> change)
+        /// <summary>
+        /// Runs a call on an open device under the lock.
+        /// </summary>
+        private short Call(short channel, Func<Device, short> body)
         {
             lock (sync)
             {
                 Device d = OpenDevice(channel);
-                if (d == null) return ERR_NOT_OPEN;
+                return d == null ? ERR_NOT_OPEN : body(d);
+            }
+        }
+
+        private short Set(short channel, Predicate<Device> valid, Action<Device> change)
+        {
+            return Call(channel, d =>
+            {
                 if (!valid(d)) return ERR_PARAMETER;
                 change(d);
                 return 0;
-            }
+            });
         }
 
         private void FillTable(double[] table, double[] coef, int order, Device d)
