@@ -149,12 +149,12 @@ namespace N_Series_SDK
                 {
                     s1.Points.Clear();
 
-                    for (int i = 0; i < pParent.m_stDeviceInfo[pParent.selDev].iRealPixel; i++)
+                    for (int i = 0; i < pParent.m_stDeviceInfo[iSelDev].iRealPixel; i++)
                     {
                         // Raw data begins with iDummyPixel leading elements that are skipped. With
                         // 10 dummy and 2048 real pixels, raw elements 10..2057 are plotted against
                         // wavelengths 0..2047.
-                        s1.Points.AddXY(pParent.m_stDeviceInfo[pParent.selDev].dWLTable[i], iDataArray[i + pParent.m_stDeviceInfo[pParent.selDev].iDummyPixel]);
+                        s1.Points.AddXY(pParent.m_stDeviceInfo[iSelDev].dWLTable[i], iDataArray[i + pParent.m_stDeviceInfo[iSelDev].iDummyPixel]);
                         // Elements 1 and 2 of the raw data carry the exposure delay and trigger
                         // interval in microseconds.
                         txtStatusInfo.Text = "Successful data loaded from memory.\r\nExposure Delay : " + iDataArray[1] + " us" + "\r\nTrigger Interval : " + iDataArray[2] + " us";
@@ -253,9 +253,9 @@ namespace N_Series_SDK
         {
 	        s1.Points.Clear();
 
-	        for (int i = 0; i < pParent.m_stDeviceInfo[pParent.selDev].iRealPixel; i++)
+	        for (int i = 0; i < pParent.m_stDeviceInfo[iSelDev].iRealPixel; i++)
 	        {
-		        s1.Points.AddXY(pParent.m_stDeviceInfo[pParent.selDev].dWLTable[i], m_lpDataList[iIndex][i + pParent.m_stDeviceInfo[pParent.selDev].iDummyPixel]);
+		        s1.Points.AddXY(pParent.m_stDeviceInfo[iSelDev].dWLTable[i], m_lpDataList[iIndex][i + pParent.m_stDeviceInfo[iSelDev].iDummyPixel]);
 	        }
 
             nmSelDataNum.Value = iIndex + 1;

@@ -113,10 +113,10 @@ namespace N_Series_SDK
 		private void GetDataSet()
 		{
 			short sRet;
+			selDev = dgvDeviceInfo.SelectedRows[0].Index;
 			int[] iDataArray = new int[m_stDeviceInfo[selDev].iTotPixel];
 
 
-			selDev = dgvDeviceInfo.SelectedRows[0].Index;
 	
 			string szPrintData;
 			SaveFileDialog dlg = new SaveFileDialog();
@@ -535,7 +535,7 @@ namespace N_Series_SDK
 			if (m_stDeviceInfo[burstmode.iSelDev].strModel == "SM303NP" || m_stDeviceInfo[burstmode.iSelDev].strModel == "SM303N")
 				burstmode.chkSyncTriggerMode.Visible = true;
 
-			if (m_stDeviceInfo[selDev].sTrgMode == 5)
+			if (m_stDeviceInfo[burstmode.iSelDev].sTrgMode == 5)
 				burstmode.chkSyncTriggerMode.Checked = true;
 
 			burstmode.Show();

@@ -19,14 +19,20 @@ namespace N_Series_SDK.Tests
         private Series Plotted { get { return Get<Chart>(burst, "chartDataList").Series.Last(); } }
 
         /// <summary>
-        /// Connects the device on the row, opens Burst Mode and starts a capture of count spectra.
+        /// Connects the device on the row (in Synchronous Trigger if sync), then the other device,
+        /// selects the row again, opens Burst Mode on it and starts a capture of count spectra.
         /// </summary>
         private void Start(int row, int count, bool sync = false)
         {
             main = Connected(row);
+            main.rb_SyncTrgMode.Checked = sync;
+            Click(main, "btnApply");
+            Connect(main, 1 - row);
+            DataGridView grid = Get<DataGridView>(main, "dgvDeviceInfo");
+            grid.CurrentCell = grid.Rows[row].Cells[0];
             Click(main, "btnBurstMode");
             burst = Opened<BurstMode>();
-            burst.chkSyncTriggerMode.Checked = sync;
+            Assert.Equal(sync, burst.chkSyncTriggerMode.Checked);
             Get<NumericUpDown>(burst, "nmDataCount").Value = count;
             Click(burst, "btnMeasureStart");
         }

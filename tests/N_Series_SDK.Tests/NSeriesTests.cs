@@ -162,9 +162,12 @@ namespace N_Series_SDK.Tests
         }
 
         [Fact]
-        public void GetDataText_WaitsForTheExternalTrigger_SavesTheRealPixels()
+        public void GetDataText_WaitsForTheExternalTrigger_SavesTheSelectedDevicesRealPixels()
         {
             NSeries main = Connected(0);
+            Connect(main, 1);
+            DataGridView grid = Get<DataGridView>(main, "dgvDeviceInfo");
+            grid.CurrentCell = grid.Rows[0].Cells[0];
             Get<RadioButton>(main, "rb_trigExternal").Checked = true;
             Click(main, "btnApply");
             string file = NewFile(".txt");
