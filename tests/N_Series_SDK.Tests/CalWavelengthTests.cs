@@ -42,7 +42,7 @@ namespace N_Series_SDK.Tests
             Fill(cal, "dgvSetCoefficient", "0", "500", "1", "0.5");
             Click(cal, "btnWriteMemCoeff");
             Get<TabControl>(cal, "tabControl1").SelectedIndex = 1;
-            Fill(cal, "dgvSetCalPoint", "1", "400", "1001", "500", "2001", "600");
+            Fill(cal, "dgvSetCalPoint", "1", "400", "1001", "500", "2001", "700");
             Click(cal, "btnWriteMemPoint");
         }
 
@@ -58,7 +58,7 @@ namespace N_Series_SDK.Tests
             Assert.Empty(Modal(() => Click(main, "btnWLCalibration")));
             cal = Opened<CalWavelength>();
             Assert.Equal(new[] { new[] { "0", "500" }, new[] { "1", "0.5" } }, Rows(cal, "dgvCurrentCoefficient"));
-            Assert.Equal(new[] { "2001", "600" }, Rows(cal, "dgvCurrentCalPoint")[2]);
+            Assert.Equal(new[] { "2001", "700" }, Rows(cal, "dgvCurrentCalPoint")[2]);
             string[][] table = Rows(cal, "dgvGetWLTable");
             Assert.Equal(2048, table.Length);
             Assert.Equal(new[] { "1", "500.5" }, table[0]);
@@ -94,7 +94,7 @@ namespace N_Series_SDK.Tests
             WriteBoth();
             Fill(cal, "dgvSetCalPoint");
             Click(cal, "btnReadMemPoint");
-            Assert.Equal(new[] { new[] { "1", "400" }, new[] { "1001", "500" }, new[] { "2001", "600" } }, Rows(cal, "dgvSetCalPoint"));
+            Assert.Equal(new[] { new[] { "1", "400" }, new[] { "1001", "500" }, new[] { "2001", "700" } }, Rows(cal, "dgvSetCalPoint"));
             Assert.Equal(Rows(cal, "dgvSetCalPoint"), Rows(cal, "dgvCurrentCalPoint"));
         }
 
@@ -104,9 +104,11 @@ namespace N_Series_SDK.Tests
             Open();
             WriteBoth();
             ComboBox source = Get<ComboBox>(cal, "cbSelWLTable");
+            // Three cal points take a quadratic fit, which passes through each of them.
             source.SelectedIndex = 1;
             Assert.Equal(new[] { "1", "400" }, Rows(cal, "dgvGetWLTable")[0]);
             Assert.Equal(new[] { "1001", "500" }, Rows(cal, "dgvGetWLTable")[1000]);
+            Assert.Equal(new[] { "2001", "700" }, Rows(cal, "dgvGetWLTable")[2000]);
             source.SelectedIndex = 0;
             Assert.Equal(new[] { "1001", "1000.5" }, Rows(cal, "dgvGetWLTable")[1000]);
         }

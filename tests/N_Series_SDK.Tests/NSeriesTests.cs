@@ -159,6 +159,8 @@ namespace N_Series_SDK.Tests
             Get<RadioButton>(main, "rbCalPointCalWL").Checked = true;
             Assert.Equal(300.0, table[0], 6);
             Assert.Equal(310.0, table[100], 6);
+            Connect(main, 0);
+            Assert.Equal(310.0, main.m_stDeviceInfo[0].dWLTable[100], 6);
         }
 
         [Fact]
@@ -183,9 +185,11 @@ namespace N_Series_SDK.Tests
         }
 
         [Fact]
-        public void GetDataGraph_PlotsTheLiveSpectrumUntilClosed()
+        public void GetDataGraph_PlotsTheLiveSpectrumAtEachExternalTriggerUntilClosed()
         {
             NSeries main = Connected(1);
+            Get<RadioButton>(main, "rb_trigExternal").Checked = true;
+            Click(main, "btnApply");
             Click(main, "btnGraph");
             Graph graph = Opened<Graph>();
             Series series = Get<Chart>(graph, "chartSpectrum").Series.Last();
@@ -198,6 +202,19 @@ namespace N_Series_SDK.Tests
             Assert.Equal(frames, graph.DataArray[0]);
             Assert.Equal(main.m_stDeviceInfo[1].dWLTable, series.Points.Select(p => p.XValue));
             Assert.Equal(graph.DataArray.Skip(10).Select(v => (double)v), series.Points.Select(p => p.YValues[0]));
+        }
+
+        [Fact]
+        public void GetDataGraph_ReadErrorIsShownAndEndsTheWorker()
+        {
+            NSeries main = Connected(0);
+            Click(main, "btnGraph");
+            Graph graph = Opened<Graph>();
+            Assert.Equal(new[] { "Error Function : NReadDataEx().\nError String : The device is not open." }, Modal(() =>
+            {
+                Click(main, "btnClose");
+                Pump(() => !graph._worker.IsBusy);
+            }));
         }
 
         [Fact]
