@@ -28,8 +28,7 @@ namespace N_Series_SDK.Tests
             main.rb_SyncTrgMode.Checked = sync;
             Click(main, "btnApply");
             Connect(main, 1 - row);
-            DataGridView grid = Get<DataGridView>(main, "dgvDeviceInfo");
-            grid.CurrentCell = grid.Rows[row].Cells[0];
+            Select(main, row);
             Click(main, "btnBurstMode");
             burst = Opened<BurstMode>();
             Assert.Equal(sync, burst.chkSyncTriggerMode.Checked);

@@ -32,9 +32,9 @@ namespace N_Series_SDK.Tests
 
         protected static T Get<T>(object owner, string field)
         {
-            Type type = owner.GetType();
-            while (type.GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance) == null) type = type.BaseType;
-            return (T)type.GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            FieldInfo info;
+            for (Type type = owner.GetType(); (info = type.GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)) == null; type = type.BaseType) { }
+            return (T)info.GetValue(owner);
         }
 
         protected static void Click(Form form, string button)
@@ -115,9 +115,17 @@ namespace N_Series_SDK.Tests
 
         protected static void Connect(NSeries main, int row)
         {
+            Select(main, row);
+            Click(main, "btnConnect");
+        }
+
+        /// <summary>
+        /// Selects the grid row as a click on it does.
+        /// </summary>
+        protected static void Select(NSeries main, int row)
+        {
             DataGridView grid = Get<DataGridView>(main, "dgvDeviceInfo");
             grid.CurrentCell = grid.Rows[row].Cells[0];
-            Click(main, "btnConnect");
         }
 
         protected static int[] Intensities(string textFile)

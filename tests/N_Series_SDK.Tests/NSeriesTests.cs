@@ -168,8 +168,7 @@ namespace N_Series_SDK.Tests
         {
             NSeries main = Connected(0);
             Connect(main, 1);
-            DataGridView grid = Get<DataGridView>(main, "dgvDeviceInfo");
-            grid.CurrentCell = grid.Rows[0].Cells[0];
+            Select(main, 0);
             Get<RadioButton>(main, "rb_trigExternal").Checked = true;
             Click(main, "btnApply");
             string file = NewFile(".txt");
