@@ -269,6 +269,7 @@ namespace N_Series_SDK
             this.MaximizeBox = false;
             this.Name = "BurstMode";
             this.Text = "Burst Mode Example";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BurstMode_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.chartDataList)).EndInit();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();

@@ -47,7 +47,7 @@ namespace N_Series_SDK
 
         private void btnMeasureStart_Click(object sender, EventArgs e)
         {
-            short rtn;
+            short rtn = 0;
             short sChannel = pParent.m_stDeviceInfo[iSelDev].sChannel;
 
             // While a continuous read runs, the Start button acts as Stop.
@@ -70,8 +70,9 @@ namespace N_Series_SDK
                     if (chkSyncTriggerMode.Checked == true)         //버스트 모드에서 이벤트 장비를 연속으로 측정할 경우,
                     {
                         if (pParent.m_stDeviceInfo[iSelDev].sTrgMode != TRIG_MODE_SYNCHRONOUS) rtn = pParent.m_KSPLIB_NSeries.NSetTrgMode(TRIG_MODE_SYNCHRONOUS, sChannel); //버스트모드일 경우 동기화 트리거 모드로 설정함.
-                        // The cached mode lets the next start skip the device call when it is
-                        // already synchronous.
+                        if (rtn < 0) { MessageBox.Show("Error Function : NSetTrgMode().\nError String : " + pParent.m_KSPLIB_NSeries.NGetErrorString(rtn).ToString(), ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
+                        // The mode is cached only once the device has taken it, so the next start
+                        // skips the device call only when it is already synchronous.
                         pParent.m_stDeviceInfo[iSelDev].sTrgMode = TRIG_MODE_SYNCHRONOUS;
                         rtn = pParent.m_KSPLIB_NSeries.NStartSyncTrgData((int)nmDataCount.Value, sChannel);
                     }
@@ -109,6 +110,7 @@ namespace N_Series_SDK
                         //버스트 모드이면서 이벤트 데이터 캡쳐를 이용하지 않는 경우, 사용자가 중지를 입력해 주거나 프로그램을 종료하기 전까지 이벤트 장비를 
                         //연속으로 측정함.
                         if (pParent.m_stDeviceInfo[iSelDev].sTrgMode != TRIG_MODE_SYNCHRONOUS) rtn = pParent.m_KSPLIB_NSeries.NSetTrgMode(TRIG_MODE_SYNCHRONOUS, sChannel);
+                        if (rtn < 0) { MessageBox.Show("Error Function : NSetTrgMode().\nError String : " + pParent.m_KSPLIB_NSeries.NGetErrorString(rtn).ToString(), ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
                         pParent.m_stDeviceInfo[iSelDev].sTrgMode = TRIG_MODE_SYNCHRONOUS;
                         btnMeasureStart.Text = "Stop";
                         bSyncReadStop = false;
@@ -212,7 +214,7 @@ namespace N_Series_SDK
             int[][] lpBurstDataList;
 
             Stopwatch sw = new Stopwatch();                                         //버스트메모리를 불러오는 시간을 측정하기 위해 스윗치 함수를 이용함.
-            lpBurstDataList = new int[(int)nmDataCount.Value][];                    //불러들일 메모리만큼 할당
+            lpBurstDataList = new int[iReadCnt][];                                  //불러들일 메모리만큼 할당
 
             for (i = 0; i < iReadCnt; i++)
                 lpBurstDataList[i] = new int[pParent.m_stDeviceInfo[iSelDev].iTotPixel];
@@ -221,7 +223,7 @@ namespace N_Series_SDK
             /////// To check the speed of transfer with the function.///////////
             sw.Start();
             //선택된 채널의 데이터 메모리에서 데이터를 읽어옴.
-            rtn = pParent.m_KSPLIB_NSeries.NGetBurstData((int)nmDataCount.Value, lpBurstDataList, sChannel);
+            rtn = pParent.m_KSPLIB_NSeries.NGetBurstData(iReadCnt, lpBurstDataList, sChannel);
             sw.Stop();
 
             if (rtn < 0)
@@ -343,6 +345,15 @@ namespace N_Series_SDK
             // This stops only the device capture; it does not end the continuous read thread.
             short rtn = pParent.m_KSPLIB_NSeries.NStopSyncTrgData(pParent.m_stDeviceInfo[iSelDev].sChannel);
             if (rtn < 0) MessageBox.Show("Error Function : NStopSyncTrgData().\nError String : " + pParent.m_KSPLIB_NSeries.NGetErrorString(rtn).ToString(), ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>
+        /// A continuous read still running is stopped as the Stop click of Start does, since its
+        /// thread plots into this window.
+        /// </summary>
+        private void BurstMode_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (bSyncReadStop == false) btnMeasureStart_Click(sender, e);
         }
     }
 }

@@ -163,7 +163,7 @@ namespace N_Series_SDK
         {  
             // 파장변환 계수 Memory 정보 획득
             short sRtn;
-            double[] dGetCoeff = new double[10];
+            double[] dGetCoeff = new double[30];
             short sGetFunCnt = 0;
 
             sRtn = pParent.m_KSPLIB_NSeries.NReadWLCalCoeff_User(dGetCoeff, ref sGetFunCnt, sSelChannel);
@@ -257,7 +257,7 @@ namespace N_Series_SDK
             if (cbSelWLTable.SelectedIndex == 0)
             {
                 // Current Call Memory 설정값 획득
-                double[] dBuffer = new double[10];
+                double[] dBuffer = new double[30];
                 short sCnt = 0;
                 sRtn = pParent.m_KSPLIB_NSeries.NReadWLCalCoeff_User(dBuffer, ref sCnt, sSelChannel);
                 if (sRtn == -113)

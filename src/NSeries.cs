@@ -139,6 +139,13 @@ namespace N_Series_SDK
 				sRet = m_KSPLIB_NSeries.NReadDataEx(iDataArray, m_stDeviceInfo[selDev].sChannel);
 			}
 
+			if (sRet < 0)
+			{
+				MessageBox.Show("Error Function : NReadDataEx().\n" + "Error String : "
+					+ m_KSPLIB_NSeries.NGetErrorString(sRet).ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+
 			// The spectrum is read before the dialog opens, so cancelling the dialog discards that
 			// capture.
 			if (dlg.ShowDialog() == DialogResult.OK) 
@@ -196,11 +203,10 @@ namespace N_Series_SDK
 			{
 
 				char [] sNetworkID = txtScanNetworkID.Text.ToCharArray();
-				// Int16.Parse throws on empty or non-numeric host ID text.
-				short iStartHostID = Int16.Parse(txtScanStartHostID.Text);
-				short iEndHostID = Int16.Parse(txtScanEndHosID.Text);
-
-				sRet = m_KSPLIB_NSeries.NScanDevice_IP(sNetworkID,iStartHostID,iEndHostID);
+				// An empty or non-numeric host ID scans nothing, so sRet keeps -1 and no device is found.
+				short iStartHostID, iEndHostID;
+				if (Int16.TryParse(txtScanStartHostID.Text, out iStartHostID) && Int16.TryParse(txtScanEndHosID.Text, out iEndHostID))
+					sRet = m_KSPLIB_NSeries.NScanDevice_IP(sNetworkID,iStartHostID,iEndHostID);
 				if (sRet< 0)
 				{
 					string strMessage = "There are no matching devices.\n" + "Error String : " + m_KSPLIB_NSeries.NGetErrorString(sRet).ToString();
@@ -286,6 +292,8 @@ namespace N_Series_SDK
 			// The Synchronous Trigger option is offered only for models SM303NP and SM303N.
 			if (m_stDeviceInfo[selDev].strModel == "SM303NP" || m_stDeviceInfo[selDev].strModel == "SM303N")
 				rb_SyncTrgMode.Enabled = true;
+			else
+				rb_SyncTrgMode.Enabled = false;
 		}
 
 		private void btnRescan_Click_1(object sender, EventArgs e)
@@ -296,6 +304,8 @@ namespace N_Series_SDK
 		private void btnConnect_Click_1(object sender, EventArgs e)
 		{
 			short sRet = -1;
+			// Before a scan has found a device there is no row to connect.
+			if (sTotChnl == 0) return;
 	
 			selDev = dgvDeviceInfo.SelectedRows[0].Index;
 
@@ -496,7 +506,8 @@ namespace N_Series_SDK
 		private void btnClose_Click(object sender, EventArgs e)
 		{
 			// The In Use cell is left as it is, so the form closing handler will close this
-			// channel again.
+			// channel again. Before a scan has found a device there is none to close.
+			if (sTotChnl == 0) return;
 			m_KSPLIB_NSeries.NDevClose(m_stDeviceInfo[selDev].sChannel);
 		}
 
@@ -683,7 +694,7 @@ namespace N_Series_SDK
 			m_iTimeAvg.Enabled = false;
 			m_iTimeAvg.Location = new System.Drawing.Point(125, 52);
 			m_iTimeAvg.Maximum = new decimal(new int[] {
-            65535,
+            32767,
             0,
             0,
             0});

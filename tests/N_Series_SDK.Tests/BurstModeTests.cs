@@ -64,6 +64,8 @@ namespace N_Series_SDK.Tests
         {
             Start(0, 4);
             Click(burst, "btnGetSingleDataFromMem");
+            // A count edited after Start does not change what the capture holds.
+            Get<NumericUpDown>(burst, "nmDataCount").Value = 2;
             Click(burst, "btnGetDataFromMem");
             Assert.Equal("\r\nSuccessful data loaded from memory.\r\nLoad Count : 4/4", Status);
             Assert.Equal(new[] { 1, 2, 3, 4 }, burst.m_lpDataList.Select(frame => frame[0]));
@@ -128,6 +130,17 @@ namespace N_Series_SDK.Tests
             Click(burst, "btnMeasureStart");
             Assert.Equal("Start", start.Text);
             Pump(() => !burst.SyncroContinousReadThrd.IsAlive);
+
+            // Closing the window during a continuous read stops it before the thread plots again.
+            System.Exception fault = null;
+            System.UnhandledExceptionEventHandler record = (s, e) => fault = (System.Exception)e.ExceptionObject;
+            System.AppDomain.CurrentDomain.UnhandledException += record;
+            Click(burst, "btnMeasureStart");
+            Wait(250);
+            burst.Close();
+            Pump(() => !burst.SyncroContinousReadThrd.IsAlive);
+            System.AppDomain.CurrentDomain.UnhandledException -= record;
+            Assert.Null(fault);
         }
 
         [Fact]

@@ -46,6 +46,16 @@ namespace N_Series_SDK.Tests
             Click(cal, "btnWriteMemPoint");
         }
 
+        /// <summary>
+        /// Writes coefficients of order 10: those of WriteBoth, 1 for order 10 and 0 between.
+        /// </summary>
+        private void WriteOrderTen()
+        {
+            Get<TabControl>(cal, "tabControl1").SelectedIndex = 0;
+            Fill(cal, "dgvSetCoefficient", Enumerable.Range(0, 11).SelectMany(i => new[] { i.ToString(), i == 0 ? "500" : i == 1 ? "0.5" : i == 10 ? "1" : "0" }).ToArray());
+            Click(cal, "btnWriteMemCoeff");
+        }
+
         [Fact]
         public void Open_ShowsCurrentMemoriesAndTheirTable()
         {
@@ -83,6 +93,11 @@ namespace N_Series_SDK.Tests
             Fill(cal, "dgvSetCoefficient", "0", "7");
             Click(cal, "btnWriteMemCoeff");
             Assert.Equal(3, Rows(cal, "dgvCurrentCoefficient").Length);
+
+            WriteOrderTen();
+            Fill(cal, "dgvSetCoefficient");
+            Click(cal, "btnReadMemCoeff");
+            Assert.Equal(new[] { "10", "1" }, Rows(cal, "dgvSetCoefficient")[10]);
         }
 
         [Fact]
@@ -111,6 +126,12 @@ namespace N_Series_SDK.Tests
             Assert.Equal(new[] { "2001", "700" }, Rows(cal, "dgvGetWLTable")[2000]);
             source.SelectedIndex = 0;
             Assert.Equal(new[] { "1001", "1000.5" }, Rows(cal, "dgvGetWLTable")[1000]);
+
+            // Order 10 takes all eleven coefficients.
+            WriteOrderTen();
+            source.SelectedIndex = 1;
+            source.SelectedIndex = 0;
+            Assert.Equal(new[] { "1", "501.5" }, Rows(cal, "dgvGetWLTable")[0]);
         }
 
         [Fact]

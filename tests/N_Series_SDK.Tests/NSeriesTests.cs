@@ -27,6 +27,10 @@ namespace N_Series_SDK.Tests
             Assert.NotNull(Get<PictureBox>(main, "pictureBox1").Image);
             foreach (string name in new[] { "btnApply", "btnGraph", "btnSaveData", "btnBurstMode", "btnWLCalibration", "chkAutoDark", "m_dIntTime", "txtScanNetworkID" })
                 Assert.False(Get<Control>(main, name).Enabled, name);
+            // Connect and Close, enabled before any scan, have no device to act on.
+            Click(main, "btnConnect");
+            Click(main, "btnClose");
+            Assert.False(Get<Button>(main, "btnApply").Enabled);
         }
 
         [Fact]
@@ -101,13 +105,13 @@ namespace N_Series_SDK.Tests
             Assert.Equal(50000, main.m_stDeviceInfo[1].iInttime);
             Assert.Equal(3, main.m_stDeviceInfo[1].sTrgMode);
 
-            // Synchronous Trigger, left enabled by the SM303N, is refused by the other model:
+            // Synchronous Trigger, left checked from the SM303N, is refused by the other model:
             // integration time and average before it go through, the cached values stay.
             Connect(main, 0);
+            main.rb_SyncTrgMode.Checked = true;
             Connect(main, 1);
             intTime.Value = 70;
             timeAvg.Value = 2;
-            main.rb_SyncTrgMode.Checked = true;
             Assert.Equal(new[] { "Error Function : spNSetTrgMode().\nError String : Invalid parameter." }, Modal(() => Click(main, "btnApply")));
             Assert.Equal(50000, main.m_stDeviceInfo[1].iInttime);
             Connect(main, 1);
