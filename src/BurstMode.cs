@@ -20,7 +20,7 @@ namespace N_Series_SDK
         public short sInitTrgMode;                              //현재 트리거 모드정보
         public int iSelDev;                                     //현재 선택된 모델
         public Thread ReadMemDataThread;
-        public Thread SyncroContinousReadThrd;
+        public Thread SynchroContinuousReadThrd;
         public bool bSyncReadStop = true;
         /// <summary>
         /// One row of iTotPixel values per spectrum. Null until the first successful start, which
@@ -58,7 +58,7 @@ namespace N_Series_SDK
                 btnMeasureStart.Text = "Start";
                 // Clearing the flag ends the loop only after the current NReadDataEx returns;
                 // Abort ends the thread at once, and only then is the device capture stopped.
-                SyncroContinousReadThrd.Abort();
+                SynchroContinuousReadThrd.Abort();
                 rtn = pParent.m_KSPLIB_NSeries.NStopSyncTrgData(sChannel);        //데이터 측정을 중지함.
             }
             else
@@ -114,8 +114,8 @@ namespace N_Series_SDK
                         pParent.m_stDeviceInfo[iSelDev].sTrgMode = TRIG_MODE_SYNCHRONOUS;
                         btnMeasureStart.Text = "Stop";
                         bSyncReadStop = false;
-                        SyncroContinousReadThrd = new Thread(new ThreadStart(SynchroContinousReadFunc));
-                        SyncroContinousReadThrd.Start();
+                        SynchroContinuousReadThrd = new Thread(new ThreadStart(SynchroContinuousReadFunc));
+                        SynchroContinuousReadThrd.Start();
                     }
                     else txtStatusInfo.Text = "\r\nFor Burst Mode, Data Count must be greater than 0.";
                 }
@@ -125,7 +125,7 @@ namespace N_Series_SDK
         /// <summary>
         /// Start 버튼 이벤트에 호출 되는 함수로써 계속해서 데이터를 측정함.
         /// </summary>
-        public void SynchroContinousReadFunc()
+        public void SynchroContinuousReadFunc()
         {
             short rtn;
             short sChannel = pParent.m_stDeviceInfo[iSelDev].sChannel;

@@ -35,7 +35,7 @@ namespace N_Series_SDK
             this.columnCurrentPixel = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnCurrentWL = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvCurrentCoefficient = new System.Windows.Forms.DataGridView();
-            this.coulumCurrentOrder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.columnCurrentOrder = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnCurrentCoefficient = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
@@ -276,7 +276,7 @@ namespace N_Series_SDK
             this.dgvCurrentCoefficient.AllowUserToResizeRows = false;
             this.dgvCurrentCoefficient.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvCurrentCoefficient.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.coulumCurrentOrder,
+            this.columnCurrentOrder,
             this.columnCurrentCoefficient});
             this.dgvCurrentCoefficient.Location = new System.Drawing.Point(6, 42);
             this.dgvCurrentCoefficient.MultiSelect = false;
@@ -287,14 +287,14 @@ namespace N_Series_SDK
             this.dgvCurrentCoefficient.Size = new System.Drawing.Size(157, 180);
             this.dgvCurrentCoefficient.TabIndex = 0;
             // 
-            // coulumCurrentOrder
+            // columnCurrentOrder
             // 
-            this.coulumCurrentOrder.HeaderText = "Order";
-            this.coulumCurrentOrder.Name = "coulumCurrentOrder";
-            this.coulumCurrentOrder.ReadOnly = true;
-            this.coulumCurrentOrder.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.coulumCurrentOrder.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.coulumCurrentOrder.Width = 60;
+            this.columnCurrentOrder.HeaderText = "Order";
+            this.columnCurrentOrder.Name = "columnCurrentOrder";
+            this.columnCurrentOrder.ReadOnly = true;
+            this.columnCurrentOrder.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.columnCurrentOrder.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.columnCurrentOrder.Width = 60;
             // 
             // columnCurrentCoefficient
             // 
@@ -426,7 +426,7 @@ namespace N_Series_SDK
         private System.Windows.Forms.DataGridView dgvSetCoefficient;
         private System.Windows.Forms.Button btnReadMemCoeff;
         private System.Windows.Forms.Button btnWriteMemCoeff;
-        private System.Windows.Forms.DataGridViewTextBoxColumn coulumCurrentOrder;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnCurrentOrder;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnCurrentCoefficient;
         private System.Windows.Forms.Button btnWLTable;
         private System.Windows.Forms.DataGridView dgvSetCalPoint;

@@ -33,7 +33,7 @@ namespace N_Series_SDK
         /// <summary>
         /// Reads frames of the selected device and plots them until the worker is cancelled.
         /// </summary>
-        public void Woker(object sender, DoWorkEventArgs e)
+        public void Worker(object sender, DoWorkEventArgs e)
         {
             short rtn;
             KSPLIB_NSeries._DevInformation stDevice = pParent.m_stDeviceInfo[pParent.selDev];

@@ -69,7 +69,7 @@ namespace N_Series_SDK
 		private System.Windows.Forms.TextBox txtScanStartHostID;
 		private System.Windows.Forms.Label label7;
 		private System.Windows.Forms.GroupBox groupBox4;
-		private System.Windows.Forms.TextBox txtScanEndHosID;
+		private System.Windows.Forms.TextBox txtScanEndHostID;
 		private System.Windows.Forms.Label label8;
 		private System.Windows.Forms.GroupBox groupBox5;
 		private System.Windows.Forms.Button btnBurstMode;
@@ -100,7 +100,7 @@ namespace N_Series_SDK
 			dgvDeviceInfo.Rows[0].Selected = false;
 			chkIPRangeScan.Checked = false;
 			txtScanStartHostID.Enabled = false;
-			txtScanEndHosID.Enabled = false;
+			txtScanEndHostID.Enabled = false;
 			txtScanNetworkID.Enabled = false;
 			// These handlers are attached only after InitializeComponent has checked Factory
 			// Default. That way the designer default does not trigger a table load before any
@@ -205,7 +205,7 @@ namespace N_Series_SDK
 				char [] sNetworkID = txtScanNetworkID.Text.ToCharArray();
 				// An empty or non-numeric host ID scans nothing, so sRet keeps -1 and no device is found.
 				short iStartHostID, iEndHostID;
-				if (Int16.TryParse(txtScanStartHostID.Text, out iStartHostID) && Int16.TryParse(txtScanEndHosID.Text, out iEndHostID))
+				if (Int16.TryParse(txtScanStartHostID.Text, out iStartHostID) && Int16.TryParse(txtScanEndHostID.Text, out iEndHostID))
 					sRet = m_KSPLIB_NSeries.NScanDevice_IP(sNetworkID,iStartHostID,iEndHostID);
 				if (sRet< 0)
 				{
@@ -262,7 +262,7 @@ namespace N_Series_SDK
 		/// Clears In Use on every row and then sets it only on the current row. Closing the form
 		/// and rescanning rely on that flag.
 		/// </summary>
-		public void buttenEnable()
+		public void buttonEnable()
 		{
 			btnGraph.Enabled = true;
 			btnSaveData.Enabled = true; 
@@ -340,7 +340,7 @@ namespace N_Series_SDK
 
 			m_iTimeAvg.Value = (decimal)m_stDeviceInfo[selDev].iTimeavg;
 
-			buttenEnable();
+			buttonEnable();
 
 			// The wavelength table is reloaded to match the table option already selected, because
 			// that radio button may have changed before this connection.
@@ -468,7 +468,7 @@ namespace N_Series_SDK
 			if (graph._worker == null)
 			{
 				graph._worker = new BackgroundWorker();
-				graph._worker.DoWork += graph.Woker;
+				graph._worker.DoWork += graph.Worker;
 				graph._worker.WorkerSupportsCancellation = true;
 				graph._worker.RunWorkerAsync();
 			}
@@ -477,7 +477,7 @@ namespace N_Series_SDK
 				if (!graph._worker.IsBusy)
 				{
 					graph._worker = new BackgroundWorker();
-					graph._worker.DoWork += graph.Woker;
+					graph._worker.DoWork += graph.Worker;
 					graph._worker.WorkerSupportsCancellation = true;
 					graph._worker.RunWorkerAsync();
 				}
@@ -526,13 +526,13 @@ namespace N_Series_SDK
 			if(chkIPRangeScan.Checked)
 			{
 				txtScanStartHostID.Enabled = true;
-				txtScanEndHosID.Enabled = true;
+				txtScanEndHostID.Enabled = true;
 				txtScanNetworkID.Enabled = true;
 			}
 			else
 			{
 				txtScanStartHostID.Enabled = false;
-				txtScanEndHosID.Enabled = false;
+				txtScanEndHostID.Enabled = false;
 				txtScanNetworkID.Enabled = false;
 			}
 		}
@@ -652,7 +652,7 @@ namespace N_Series_SDK
 			txtScanStartHostID = new System.Windows.Forms.TextBox();
 			label7 = new System.Windows.Forms.Label();
 			groupBox4 = new System.Windows.Forms.GroupBox();
-			txtScanEndHosID = new System.Windows.Forms.TextBox();
+			txtScanEndHostID = new System.Windows.Forms.TextBox();
 			label8 = new System.Windows.Forms.Label();
 			groupBox5 = new System.Windows.Forms.GroupBox();
 			btnWLCalibration = new System.Windows.Forms.Button();
@@ -1052,7 +1052,7 @@ namespace N_Series_SDK
 			// groupBox4
 			// 
 			groupBox4.Controls.Add(btnRescan);
-			groupBox4.Controls.Add(txtScanEndHosID);
+			groupBox4.Controls.Add(txtScanEndHostID);
 			groupBox4.Controls.Add(txtScanStartHostID);
 			groupBox4.Controls.Add(label8);
 			groupBox4.Controls.Add(label7);
@@ -1065,13 +1065,13 @@ namespace N_Series_SDK
 			groupBox4.TabIndex = 39;
 			groupBox4.TabStop = false;
 			// 
-			// txtScanEndHosID
+			// txtScanEndHostID
 			// 
-			txtScanEndHosID.Location = new System.Drawing.Point(148, 29);
-			txtScanEndHosID.Name = "txtScanEndHosID";
-			txtScanEndHosID.Size = new System.Drawing.Size(31, 21);
-			txtScanEndHosID.TabIndex = 38;
-			txtScanEndHosID.Text = "255";
+			txtScanEndHostID.Location = new System.Drawing.Point(148, 29);
+			txtScanEndHostID.Name = "txtScanEndHostID";
+			txtScanEndHostID.Size = new System.Drawing.Size(31, 21);
+			txtScanEndHostID.TabIndex = 38;
+			txtScanEndHostID.Text = "255";
 			// 
 			// label8
 			// 

@@ -129,7 +129,7 @@ namespace N_Series_SDK.Tests
             Assert.Equal(2048, Plotted.Points.Count);
             Click(burst, "btnMeasureStart");
             Assert.Equal("Start", start.Text);
-            Pump(() => !burst.SyncroContinousReadThrd.IsAlive);
+            Pump(() => !burst.SynchroContinuousReadThrd.IsAlive);
 
             // Closing the window during a continuous read stops it before the thread plots again.
             System.Exception fault = null;
@@ -138,7 +138,7 @@ namespace N_Series_SDK.Tests
             Click(burst, "btnMeasureStart");
             Wait(250);
             burst.Close();
-            Pump(() => !burst.SyncroContinousReadThrd.IsAlive);
+            Pump(() => !burst.SynchroContinuousReadThrd.IsAlive);
             System.AppDomain.CurrentDomain.UnhandledException -= record;
             Assert.Null(fault);
         }

@@ -52,7 +52,7 @@ namespace N_Series_SDK.Tests
             main.Show();
             DataGridView grid = Get<DataGridView>(main, "dgvDeviceInfo");
             Get<CheckBox>(main, "chkIPRangeScan").Checked = true;
-            Assert.True(Get<TextBox>(main, "txtScanNetworkID").Enabled && Get<TextBox>(main, "txtScanEndHosID").Enabled);
+            Assert.True(Get<TextBox>(main, "txtScanNetworkID").Enabled && Get<TextBox>(main, "txtScanEndHostID").Enabled);
 
             Get<TextBox>(main, "txtScanNetworkID").Text = "127.0.0";
             Click(main, "btnRescan");
