@@ -446,7 +446,7 @@ namespace N_Series_SDK
 
 		}
 
-		private void btnGetDataAll_Click(object sender, EventArgs e)
+		private void btnSaveData_Click(object sender, EventArgs e)
 		{
 			GetDataSet();
 		}
@@ -876,7 +876,7 @@ namespace N_Series_SDK
 			btnSaveData.TabIndex = 4;
 			btnSaveData.Text = "Get Data\r\n(Text)";
 			btnSaveData.UseVisualStyleBackColor = true;
-			btnSaveData.Click += new System.EventHandler(btnGetDataAll_Click);
+			btnSaveData.Click += new System.EventHandler(btnSaveData_Click);
 			// 
 			// dgvDeviceInfo
 			// 
