@@ -316,7 +316,6 @@ namespace N_Series_SDK
             // since each handler sets the other control and Plotchart sets nmSelDataNum again.
             if (tbSlideDataList.Value != (int)nmSelDataNum.Value)
             {
-                short sChannel = pParent.m_stDeviceInfo[iSelDev].sChannel;
                 nmSelDataNum.Value = tbSlideDataList.Value;
                 Plotchart(tbSlideDataList.Value - 1);
                 // Rows past iLoadCnt are still zero-filled, so browsing beyond the fetched data
@@ -333,7 +332,6 @@ namespace N_Series_SDK
             if (m_lpDataList == null) return;
             if (tbSlideDataList.Value != (int)nmSelDataNum.Value)
             {
-                short sChannel = pParent.m_stDeviceInfo[iSelDev].sChannel;
                 tbSlideDataList.Value = (int)nmSelDataNum.Value;
                 Plotchart((int)nmSelDataNum.Value - 1);
                 txtStatusInfo.Text = "Measure Data Info : " + iLoadCnt.ToString() + "/" + iReadCnt.ToString() + "\r\nCount : " + m_lpDataList[(int)nmSelDataNum.Value - 1][0] + "\r\nExposure Delay : " + m_lpDataList[(int)nmSelDataNum.Value - 1][1] + " us" + "\r\nTrigger Interval : " + m_lpDataList[(int)nmSelDataNum.Value - 1][2] + " us";

@@ -128,9 +128,9 @@ namespace N_Series_SDK
                     dSetData = double.Parse((string)dgvSetCoefficient.Rows[i].Cells[1].Value);
                     // A row is accepted only if its Order cell also parses as an integer. The
                     // coefficient still goes to the slot given by the row's position.
-                    int iSetOrder = int.Parse((string)dgvSetCoefficient.Rows[i].Cells[0].Value);
+                    int.Parse((string)dgvSetCoefficient.Rows[i].Cells[0].Value);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // Parsing stops at the first row that does not parse. The grid's empty new-row
                     // line holds null cells and so always ends the loop there.
@@ -200,7 +200,7 @@ namespace N_Series_SDK
                     dSetPixel = double.Parse((string)dgvSetCalPoint.Rows[i].Cells[0].Value);
                     dSetWL = double.Parse((string)dgvSetCalPoint.Rows[i].Cells[1].Value);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     break;
                 }

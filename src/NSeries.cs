@@ -334,11 +334,11 @@ namespace N_Series_SDK
 			// For sCCDType 0 the device and the control share one unit. Otherwise the device value
 			// is 1000 times the control value, so iInttime 35000 shows as 35.
 			if(m_stDeviceInfo[selDev].sCCDType == 0)
-				m_dIntTime.Value = (decimal)m_stDeviceInfo[selDev].iInttime;
+				m_dIntTime.Value = m_stDeviceInfo[selDev].iInttime;
 			else
 				m_dIntTime.Value = (decimal)m_stDeviceInfo[selDev].iInttime/1000;
 
-			m_iTimeAvg.Value = (decimal)m_stDeviceInfo[selDev].iTimeavg;
+			m_iTimeAvg.Value = m_stDeviceInfo[selDev].iTimeavg;
 
 			buttonEnable();
 
@@ -491,9 +491,9 @@ namespace N_Series_SDK
 			
 			// NAutoDark takes 1 to turn automatic dark correction on and 0 to turn it off.
 			if(chkAutoDark.Checked)
-				sRet = m_KSPLIB_NSeries.NAutoDark((short)1, m_stDeviceInfo[selDev].sChannel);
+				sRet = m_KSPLIB_NSeries.NAutoDark(1, m_stDeviceInfo[selDev].sChannel);
 			else
-				sRet = m_KSPLIB_NSeries.NAutoDark((short)0, m_stDeviceInfo[selDev].sChannel);
+				sRet = m_KSPLIB_NSeries.NAutoDark(0, m_stDeviceInfo[selDev].sChannel);
 
 			if(sRet< 0)
 			{
